@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+internal class MainForm : Form
+{
+    public MainForm()
+    {
+        Text = "TuningWin11 GUI";
+    }
+}
